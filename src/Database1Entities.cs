@@ -12,7 +12,19 @@ namespace DONATE_TO_SAVE.Models
     
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {
-            throw new UnintentionalCodeFirstException();
+            modelBuilder.Entity<Milestone>().HasRequired(x => x.Service).WithMany(x => x.Milestones).HasForeignKey(x => x.Service_ID);
+            modelBuilder.Entity<Story>().HasRequired(x => x.User).WithMany(x => x.Stories).HasForeignKey(x => x.user_ID);
+            modelBuilder.Entity<ServiceDonation1>().HasRequired(x => x.User).WithMany(x => x.ServiceDonation1).HasForeignKey(x => x.User_ID);
+            modelBuilder.Entity<Service>().HasMany(x => x.ServiceDonation1).WithRequired().HasForeignKey(x => x.Service_ID);
+            modelBuilder.Entity<Reply>().HasRequired(x => x.User).WithMany(x => x.Replies).HasForeignKey(x => x.User_ID);
+            modelBuilder.Entity<Reply>().HasRequired(x => x.Message).WithMany(x => x.Replies).HasForeignKey(x => x.Message_ID);
+            modelBuilder.Entity<Task>().HasRequired(x => x.User).WithMany(x => x.Tasks).HasForeignKey(x => x.User_ID);
+            modelBuilder.Entity<Message>().HasRequired(x => x.User).WithMany(x => x.Messages).HasForeignKey(x => x.User_ID);
+            modelBuilder.Entity<Donation>().HasRequired(x => x.User).WithMany(x => x.Donations).HasForeignKey(x => x.User_ID);
+            modelBuilder.Entity<Donation>().HasRequired(x => x.Service).WithMany(x => x.Donations).HasForeignKey(x => x.Service_ID);
+            modelBuilder.Entity<Family>().HasRequired(x => x.User).WithMany(x => x.Families).HasForeignKey(x => x.User_ID);
+            modelBuilder.Entity<Family>().HasRequired(x => x.Service).WithMany(x => x.Families).HasForeignKey(x => x.Service_ID);
+            modelBuilder.Entity<Review>().HasOptional(x => x.User).WithMany().HasForeignKey(x => x.User_Id);
         }
     
         public DbSet<Service> Services { get; set; }
@@ -25,5 +37,7 @@ namespace DONATE_TO_SAVE.Models
         public DbSet<Reply> Replies { get; set; }
         public DbSet<Family> Families { get; set; }
         public DbSet<Task> Tasks { get; set; }
+        public DbSet<Review> Reviews { get; set; }
+        public DbSet<BloodDonation> BloodDonations { get; set; }
     }
 }

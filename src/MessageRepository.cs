@@ -9,13 +9,13 @@ namespace DONATE_TO_SAVE.Models
         public void addMessage(Message s)
         {
             ed.Messages.Add(s);
-            ed.Entry(s).State = System.Data.EntityState.Added;
+            ed.Entry(s).State = System.Data.Entity.EntityState.Added;
             ed.SaveChanges();
         }
         public void addTask(Task s)
         {
             ed.Tasks.Add(s);
-            ed.Entry(s).State = System.Data.EntityState.Added;
+            ed.Entry(s).State = System.Data.Entity.EntityState.Added;
             ed.SaveChanges();
         }
         public List<Message> getMessageList()
@@ -40,13 +40,13 @@ namespace DONATE_TO_SAVE.Models
         {
             s.Status = "done";
 
-            ed.Entry(s).State = System.Data.EntityState.Modified;
+            ed.Entry(s).State = System.Data.Entity.EntityState.Modified;
             ed.SaveChanges();
         }
         public void deleteTask(Task s)
         {
             ed.Tasks.Remove(s);
-            ed.Entry(s).State = System.Data.EntityState.Deleted;
+            ed.Entry(s).State = System.Data.Entity.EntityState.Deleted;
             ed.SaveChanges();
 
         }
@@ -56,11 +56,11 @@ namespace DONATE_TO_SAVE.Models
             foreach (Reply i in k)
             {
                 ed.Replies.Remove(i);
-                ed.Entry(i).State = System.Data.EntityState.Deleted;
+                ed.Entry(i).State = System.Data.Entity.EntityState.Deleted;
                 ed.SaveChanges();
             }
             ed.Messages.Remove(s);
-            ed.Entry(s).State = System.Data.EntityState.Deleted;
+            ed.Entry(s).State = System.Data.Entity.EntityState.Deleted;
             ed.SaveChanges();
 
         }

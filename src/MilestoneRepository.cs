@@ -18,21 +18,21 @@ namespace DONATE_TO_SAVE.Models
         public void AddMilestone(Milestone s)
         {
             ed.Milestones.Add(s);
-            ed.Entry(s).State = System.Data.EntityState.Added;
+            ed.Entry(s).State = System.Data.Entity.EntityState.Added;
             ed.SaveChanges();
         }
         public void changeStatus(int id)
         {
             Milestone k = ed.Milestones.First(m => m.Id == id);
             k.Status = "achieved";
-            ed.Entry(k).State = System.Data.EntityState.Modified;
+            ed.Entry(k).State = System.Data.Entity.EntityState.Modified;
             ed.SaveChanges();
         }
         public void deleteMilestone(int id)
         {
             Milestone s = ed.Milestones.First(m => m.Id == id);
             ed.Milestones.Remove(s);
-            ed.Entry(s).State = System.Data.EntityState.Deleted;
+            ed.Entry(s).State = System.Data.Entity.EntityState.Deleted;
             ed.SaveChanges();
 
         }
@@ -43,7 +43,7 @@ namespace DONATE_TO_SAVE.Models
             k.Explanation = s.Explanation;
             k.Status = s.Status;
            
-            ed.Entry(k).State = System.Data.EntityState.Modified;
+            ed.Entry(k).State = System.Data.Entity.EntityState.Modified;
             ed.SaveChanges();
         }
         Database1Entities ed = new Database1Entities();

@@ -9,7 +9,7 @@ namespace DONATE_TO_SAVE.Models
         public void addMessage(Reply s)
         {
             ed.Replies.Add(s);
-            ed.Entry(s).State = System.Data.EntityState.Added;
+            ed.Entry(s).State = System.Data.Entity.EntityState.Added;
             ed.SaveChanges();
         }
         public List<Message> getMessageList()
@@ -25,7 +25,7 @@ namespace DONATE_TO_SAVE.Models
         public void deleteMessage(Reply s)
         {
             ed.Replies.Remove(s);
-            ed.Entry(s).State = System.Data.EntityState.Deleted;
+            ed.Entry(s).State = System.Data.Entity.EntityState.Deleted;
             ed.SaveChanges();
 
         }

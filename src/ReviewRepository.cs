@@ -12,9 +12,9 @@ namespace DONATE_TO_SAVE.Models
         {
             // Clears the navigation property first so saving this review does not also insert
             // whatever entities it references.
-            r.Reviews = null;
+            r.User = null;
             ed.Reviews.Add(r);
-            ed.Entry(r).State = System.Data.EntityState.Added;
+            ed.Entry(r).State = System.Data.Entity.EntityState.Added;
             ed.SaveChanges();
         }
         public List<Review> getReviewList()

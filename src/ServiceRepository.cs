@@ -7,7 +7,7 @@ namespace DONATE_TO_SAVE.Models
         public void AddService(Service s)
         {
             ed.Services.Add(s);
-            ed.Entry(s).State = System.Data.EntityState.Added;
+            ed.Entry(s).State = System.Data.Entity.EntityState.Added;
             ed.SaveChanges();
         }
         public void UpdateService(Service s)
@@ -15,13 +15,13 @@ namespace DONATE_TO_SAVE.Models
             Service store = ed.Services.First(x => x.Id == s.Id);
             store.Description = s.Description;
             store.Complete_Explanation = s.Complete_Explanation;
-            ed.Entry(store).State = System.Data.EntityState.Modified;
+            ed.Entry(store).State = System.Data.Entity.EntityState.Modified;
             ed.SaveChanges();
         }
         public void DeleteService(Service s)
         {
             ed.Services.Remove(s);
-            ed.Entry(s).State = System.Data.EntityState.Deleted;
+            ed.Entry(s).State = System.Data.Entity.EntityState.Deleted;
             ed.SaveChanges();
         }
         public Service GetService(int id)

@@ -9,7 +9,7 @@ namespace DONATE_TO_SAVE.Models
         public void AddStory(Story s)
         {
             ed.Stories.Add(s);
-            ed.Entry(s).State = System.Data.EntityState.Added;
+            ed.Entry(s).State = System.Data.Entity.EntityState.Added;
             ed.SaveChanges();
         }
         public Story getStory(int id)
@@ -20,7 +20,7 @@ namespace DONATE_TO_SAVE.Models
         public void deleteStory(Story s)
         {
             ed.Stories.Remove(s);
-            ed.Entry(s).State = System.Data.EntityState.Deleted;
+            ed.Entry(s).State = System.Data.Entity.EntityState.Deleted;
             ed.SaveChanges();
 
         }
@@ -29,7 +29,7 @@ namespace DONATE_TO_SAVE.Models
             Story k = ed.Stories.First(m => m.Id == s.Id);
             k.Title = s.Title;
             k.Explanation = s.Explanation;
-            ed.Entry(k).State = System.Data.EntityState.Modified;
+            ed.Entry(k).State = System.Data.Entity.EntityState.Modified;
             ed.SaveChanges();
         }
         Database1Entities ed = new Database1Entities();

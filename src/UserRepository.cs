@@ -9,7 +9,7 @@ namespace DONATE_TO_SAVE.Models
         public void addUser(User u)
         {
             ed.Users.Add(u);
-            ed.Entry(u).State = System.Data.EntityState.Added;
+            ed.Entry(u).State = System.Data.Entity.EntityState.Added;
             ed.SaveChanges();
         }
         public User getUser(int id)
@@ -22,7 +22,7 @@ namespace DONATE_TO_SAVE.Models
         }
         public void updateUser(User u)
         {
-            ed.Entry(u).State = System.Data.EntityState.Modified;
+            ed.Entry(u).State = System.Data.Entity.EntityState.Modified;
             ed.SaveChanges();
         }
         public void deleteUser(User u)
@@ -32,25 +32,25 @@ namespace DONATE_TO_SAVE.Models
             foreach (Reply i in k)
             {
                 ed.Replies.Remove(i);
-                ed.Entry(i).State = System.Data.EntityState.Deleted;
+                ed.Entry(i).State = System.Data.Entity.EntityState.Deleted;
                 ed.SaveChanges();
             }
             List<Message> mr = ed.Messages.Where(s => s.User_ID == u.Id).ToList();
             foreach (Message i in mr)
             {
                 ed.Messages.Remove(i);
-                ed.Entry(i).State = System.Data.EntityState.Deleted;
+                ed.Entry(i).State = System.Data.Entity.EntityState.Deleted;
                 ed.SaveChanges();
             }
             List<Task> ts = ed.Tasks.Where(s => s.User_ID == u.Id).ToList();
             foreach (Task i in ts)
             {
                 ed.Tasks.Remove(i);
-                ed.Entry(i).State = System.Data.EntityState.Deleted;
+                ed.Entry(i).State = System.Data.Entity.EntityState.Deleted;
                 ed.SaveChanges();
             }
             ed.Users.Remove(u);
-            ed.Entry(u).State = System.Data.EntityState.Deleted;
+            ed.Entry(u).State = System.Data.Entity.EntityState.Deleted;
             ed.SaveChanges();
 
         }
