@@ -1,6 +1,9 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Web;
 using System.Web.Mvc;
+using System.Web.Routing;
 using DONATE_TO_SAVE.Controllers;
 using DONATE_TO_SAVE.Models;
 using Xunit;
@@ -9,6 +12,80 @@ namespace DONATE_TO_SAVE.Tests
 {
     public class ControllerTests : DatabaseTest
     {
+        class FakeSession : HttpSessionStateBase
+        {
+            Dictionary<string, object> items = new Dictionary<string, object>();
+            public override object this[string name]
+            {
+                get { return items.ContainsKey(name) ? items[name] : null; }
+                set { items[name] = value; }
+            }
+        }
+
+        class FakeHttpContext : HttpContextBase
+        {
+            HttpSessionStateBase session = new FakeSession();
+            public override HttpSessionStateBase Session { get { return session; } }
+        }
+
+        HttpContextBase http = new FakeHttpContext();
+
+        T WithSession<T>(T c) where T : Controller
+        {
+            c.ControllerContext = new ControllerContext(http, new RouteData(), c);
+            return c;
+        }
+
+        // Binds and validates the posted form into a User as MVC's model binding does before an action runs.
+        static User Bind(Controller c, string form)
+        {
+            var values = HttpUtility.ParseQueryString(form);
+            return (User)new DefaultModelBinder().BindModel(c.ControllerContext, new ModelBindingContext
+            {
+                ModelMetadata = ModelMetadataProviders.Current.GetMetadataForType(null, typeof(User)),
+                ModelState = c.ModelState,
+                ValueProvider = new NameValueCollectionValueProvider(values, CultureInfo.InvariantCulture)
+            });
+        }
+
+        [Fact]
+        public void LoginSetsTheSessionOnlyWithTheRightPasswordAndTheUserAddsAReview()
+        {
+            int ann = AddUser("ann", "secret").Id;
+            Assert.IsType<ViewResult>(WithSession(new UserController()).Login("ann", "wrong"));
+            Assert.Null(http.Session["userID"]);
+            var login = (RedirectToRouteResult)WithSession(new UserController()).Login("ann", "secret");
+            Assert.Equal(ann, http.Session["userID"]);
+            Assert.Equal("Review/ViewReview", login.RouteValues["controller"] + "/" + login.RouteValues["action"]);
+
+            WithSession(new ReviewController()).AddReview(new Review { Reviews = "great" });
+            var reviews = (List<Review>)((ViewResult)new ReviewController().ViewReview()).Model;
+            Assert.Equal(new[] { "great ann" }, reviews.Select(r => r.Reviews + " " + r.User.Name));
+        }
+
+        [Fact]
+        public void RegisterSavesAValidUserAndShowsTheFormAgainForAnEmptyField()
+        {
+            var invalid = WithSession(new UserController());
+            var result = (ViewResult)invalid.Register(Bind(invalid, "Name=ann&Email=a@b.org&Password=pw&Phone=123&Address="));
+            Assert.Equal("Required", result.ViewData.ModelState["Address"].Errors.Single().ErrorMessage);
+            Assert.Empty(new UserRepository().getAll());
+
+            var valid = WithSession(new UserController());
+            Assert.IsType<RedirectToRouteResult>(valid.Register(Bind(valid, "Name=ann&Email=a@b.org&Password=pw&Phone=123&Address=Street")));
+            Assert.Equal("Street", new UserRepository().getAll().Single().Address);
+        }
+
+        [Fact]
+        public void CheckUserNameIsFalseForATakenNameAndTrueForAFreeOne()
+        {
+            AddUser("ann");
+            var taken = new UserController().CheckUserName("ann");
+            Assert.Equal(JsonRequestBehavior.AllowGet, taken.JsonRequestBehavior);
+            Assert.Equal(false, taken.Data);
+            Assert.Equal(true, new UserController().CheckUserName("bob").Data);
+        }
+
         [Fact]
         public void AnAddedBloodDonorIsInTheList()
         {
