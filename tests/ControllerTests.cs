@@ -22,10 +22,16 @@ namespace DONATE_TO_SAVE.Tests
             }
         }
 
+        class FakeGetRequest : HttpRequestBase
+        {
+            public override string HttpMethod { get { return "GET"; } }
+        }
+
         class FakeHttpContext : HttpContextBase
         {
             HttpSessionStateBase session = new FakeSession();
             public override HttpSessionStateBase Session { get { return session; } }
+            public override HttpRequestBase Request { get { return new FakeGetRequest(); } }
         }
 
         HttpContextBase http = new FakeHttpContext();
@@ -52,6 +58,8 @@ namespace DONATE_TO_SAVE.Tests
         public void LoginSetsTheSessionOnlyWithTheRightPasswordAndTheUserAddsAReview()
         {
             int ann = AddUser("ann", "secret").Id;
+            var anonymous = (RedirectToRouteResult)WithSession(new ReviewController()).AddReview(new Review { Reviews = "early" });
+            Assert.Equal("User/Login", anonymous.RouteValues["controller"] + "/" + anonymous.RouteValues["action"]);
             Assert.IsType<ViewResult>(WithSession(new UserController()).Login("ann", "wrong"));
             Assert.Null(http.Session["userID"]);
             var login = (RedirectToRouteResult)WithSession(new UserController()).Login("ann", "secret");
@@ -84,6 +92,13 @@ namespace DONATE_TO_SAVE.Tests
             Assert.Equal(JsonRequestBehavior.AllowGet, taken.JsonRequestBehavior);
             Assert.Equal(false, taken.Data);
             Assert.Equal(true, new UserController().CheckUserName("bob").Data);
+        }
+
+        [Fact]
+        public void OpeningAnAddingActionWithGetFindsNoAction()
+        {
+            Assert.Null(new ReflectedControllerDescriptor(typeof(BloodDonationController)).FindAction(WithSession(new BloodDonationController()).ControllerContext, "AddBloodDonor"));
+            Assert.Null(new ReflectedControllerDescriptor(typeof(ReviewController)).FindAction(WithSession(new ReviewController()).ControllerContext, "AddReview"));
         }
 
         [Fact]

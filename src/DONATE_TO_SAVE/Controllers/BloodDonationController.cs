@@ -14,6 +14,7 @@ namespace DONATE_TO_SAVE.Controllers
             return View(de.BloodDonations.ToList());
         }
 
+        [HttpPost]
         public ActionResult AddBloodDonor(BloodDonation bd)
         {
             de.BloodDonations.Add(bd);

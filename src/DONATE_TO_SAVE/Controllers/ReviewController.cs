@@ -14,8 +14,13 @@ namespace DONATE_TO_SAVE.Controllers
             return View(de.Reviews.ToList());
         }
 
+        [HttpPost]
         public ActionResult AddReview(Review r)
         {
+            if (Session["userID"] == null)
+            {
+                return RedirectToAction("Login", "User");
+            }
             r.User_Id = (int)Session["userID"];
             r.User = de.Users.First(x => x.Id == r.User_Id);
             de.Reviews.Add(r);
