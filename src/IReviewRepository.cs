@@ -4,12 +4,12 @@ using System.Web;
 namespace DONATE_TO_SAVE.Models
 {
     /// <summary>
-    /// Data access for reviews; getReviews returns a single review by Id.
+    /// Data access for reviews.
     /// </summary>
     public interface IReviewRepository
     {
         void addReview(Review r);
         List<Review> getReviewList();
-        Review getReviews(int id);
+        Review getReview(int id);
     }
 }

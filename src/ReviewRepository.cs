@@ -22,7 +22,7 @@ namespace DONATE_TO_SAVE.Models
             return ed.Reviews.ToList();
         }
 
-        public Review getReviews(int id)
+        public Review getReview(int id)
         {
             // Throws if no review has this Id; never returns null.
             return ed.Reviews.First(m => m.Id == id);

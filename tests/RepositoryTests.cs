@@ -149,11 +149,11 @@ namespace DONATE_TO_SAVE.Tests
             var r = new Review { Reviews = "great", User_Id = user.Id, User = user };
             reviews.addReview(r);
 
-            var k = new ReviewRepository().getReviews(r.Id);
+            var k = new ReviewRepository().getReview(r.Id);
             Assert.Equal("great", k.Reviews);
             Assert.Equal("ann", k.User.Name);
             Assert.Single(reviews.getReviewList());
-            Assert.Throws<InvalidOperationException>(() => reviews.getReviews(r.Id + 1));
+            Assert.Throws<InvalidOperationException>(() => reviews.getReview(r.Id + 1));
         }
     }
 }
