@@ -8,8 +8,7 @@ namespace DONATE_TO_SAVE.Models
     {
         public Milestone getMilestone(int id)
         {
-            Milestone k = ed.Milestones.First(m => m.Id == id);
-            return k;
+            return ed.Milestones.First(m => m.Id == id);
         }
         public List<Service> getAll()
         {

@@ -26,8 +26,7 @@ namespace DONATE_TO_SAVE.Models
         }
         public Service GetService(int id)
         {
-            Service k = ed.Services.First(m => m.Id == id);
-            return k;
+            return ed.Services.First(m => m.Id == id);
         }
         Database1Entities ed = new Database1Entities();
     }

@@ -14,8 +14,7 @@ namespace DONATE_TO_SAVE.Models
         }
         public Story getStory(int id)
         {
-            Story k = ed.Stories.First(m => m.Id == id);
-            return k;
+            return ed.Stories.First(m => m.Id == id);
         }
         public void deleteStory(Story s)
         {
